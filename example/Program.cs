@@ -20,13 +20,7 @@ public static class Program
 				Console.Error.WriteLine(names[i] + " is no boss class: the bosses are " + string.Join(", ", all));
 				return 2;
 			}
-			bosses[i] = new GameObject(names[i]);
-			bosses[i].transform.position = new Vector3(10f * i, 0f, 0f);
-			bosses[i].AddComponent<Animator>();
-			GameObject[] prefabs = { new GameObject("jn_0"), new GameObject("jn_1"), new GameObject("jn_2"), new GameObject("jn_3") };
-			Type type = typeof(Boss_5).Assembly.GetType(names[i]);
-			type.GetField("BossJNs").SetValue(bosses[i].AddComponent(type), prefabs);
-			bosses[i].SendMessage("Awake");
+			bosses[i] = Program.Place(names[i], new Vector3(10f * i, 0f, 0f));
 		}
 		Time.deltaTime = 1f / 60f;
 		for (int frame = 0; frame < seconds * 60f; frame++)
@@ -45,5 +39,18 @@ public static class Program
 			}
 		}
 		return 0;
+	}
+
+	// As loading a scene would: the boss with its Animator and four blank attack prefabs, then Awake.
+	public static GameObject Place(string name, Vector3 position)
+	{
+		GameObject boss = new GameObject(name);
+		boss.transform.position = position;
+		boss.AddComponent<Animator>();
+		GameObject[] prefabs = { new GameObject("jn_0"), new GameObject("jn_1"), new GameObject("jn_2"), new GameObject("jn_3") };
+		Type type = typeof(Boss_5).Assembly.GetType(name);
+		type.GetField("BossJNs").SetValue(boss.AddComponent(type), prefabs);
+		boss.SendMessage("Awake");
+		return boss;
 	}
 }

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
@@ -7,9 +6,9 @@ public class BossTests
 {
 	[Theory]
 	[MemberData(nameof(BossTests.Bosses))]
-	public void AttackCycleSetsARandomTriggerOnTheFirstFrameThenOnceEightSecondsHavePassed(Type type)
+	public void AttackCycleSetsARandomTriggerOnTheFirstFrameThenOnceEightSecondsHavePassed(string name)
 	{
-		GameObject boss = BossTests.Place(type, new Vector3());
+		GameObject boss = Program.Place(name, new Vector3());
 		Animator anim = boss.GetComponent<Animator>();
 		SortedSet<string> seen = new SortedSet<string>();
 		Time.deltaTime = 0.5f;
@@ -29,10 +28,10 @@ public class BossTests
 
 	[Theory]
 	[MemberData(nameof(BossTests.Bosses))]
-	public void AttackSpawnPutsACopyOfTheAttackUnderTheBossAtItsPosition(Type type)
+	public void AttackSpawnPutsACopyOfTheAttackUnderTheBossAtItsPosition(string name)
 	{
 		Vector3 position = new Vector3(3f, -2f, 5f);
-		GameObject boss = BossTests.Place(type, position);
+		GameObject boss = Program.Place(name, position);
 		for (int k = 0; k < 4; k++)
 		{
 			boss.SendMessage("Boss_1_jn_" + k);
@@ -44,17 +43,5 @@ public class BossTests
 		Assert.Equal(4, boss.transform.childCount);
 	}
 
-	// As loading a scene would: the boss with its Animator and four attack prefabs, then Awake.
-	private static GameObject Place(Type type, Vector3 position)
-	{
-		GameObject boss = new GameObject(type.Name);
-		boss.transform.position = position;
-		boss.AddComponent<Animator>();
-		GameObject[] prefabs = { new GameObject("jn_0"), new GameObject("jn_1"), new GameObject("jn_2"), new GameObject("jn_3") };
-		type.GetField("BossJNs").SetValue(boss.AddComponent(type), prefabs);
-		boss.SendMessage("Awake");
-		return boss;
-	}
-
-	public static readonly TheoryData<Type> Bosses = new TheoryData<Type> { typeof(Boss_5), typeof(Boss_6), typeof(Boss_7), typeof(Boss_8), typeof(Boss_9) };
+	public static readonly TheoryData<string> Bosses = new TheoryData<string> { "Boss_5", "Boss_6", "Boss_7", "Boss_8", "Boss_9" };
 }
