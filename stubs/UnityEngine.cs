@@ -49,7 +49,7 @@ namespace UnityEngine
 		// Calls the method of that name, private too, on each component that has one, as the engine does.
 		public void SendMessage(string methodName)
 		{
-			foreach (Component component in this.components.ToArray())
+			foreach (Component component in this.components)
 			{
 				MethodInfo method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes);
 				method?.Invoke(component, null);
