@@ -16,9 +16,7 @@ public class Boss_6 : MonoBehaviour
 		{
 			// The integer Range excludes its max, so triggers run jn_0 to jn_(Length-1); each must
 			// exist in the Animator.
-			int num = UnityEngine.Random.Range(0, this.BossJNs.Length);
-			string name = "jn_" + num;
-			this.anim.SetTrigger(name);
+			this.anim.SetTrigger("jn_" + UnityEngine.Random.Range(0, this.BossJNs.Length));
 			this.Jntime = 8f;
 		}
 		else
